@@ -1,0 +1,29 @@
+using Excel = Microsoft.Office.Interop.Excel;
+using System.Data.SqlClient;
+
+namespace ExcelAddIn1
+{
+    /// <summary>
+    /// Plain holder with no validation: any id, null name or null text is accepted and returned
+    /// unchanged.
+    /// </summary>
+    public class Templates
+    {
+        private int id;
+        private string tempName;
+        private string tempString;
+
+        public int TemplateId
+        {
+            get { return id; }
+            set { id = value; }
+        }
+
+        public string TemplateName { get { return tempName; } set { tempName = value; } }
+        public string TemplateString
+        {
+            get { return tempString; }
+            set { tempString = value; }
+        }
+    }
+}
