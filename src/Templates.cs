@@ -10,8 +10,8 @@ namespace ExcelAddIn1
     public class Templates
     {
         private int id;
-        private string tempName;
-        private string tempString;
+        private string templateName;
+        private string templateString;
 
         public int TemplateId
         {
@@ -19,11 +19,11 @@ namespace ExcelAddIn1
             set { id = value; }
         }
 
-        public string TemplateName { get { return tempName; } set { tempName = value; } }
+        public string TemplateName { get { return templateName; } set { templateName = value; } }
         public string TemplateString
         {
-            get { return tempString; }
-            set { tempString = value; }
+            get { return templateString; }
+            set { templateString = value; }
         }
     }
 }
